@@ -26,7 +26,8 @@ namespace WineApp.Pages
 					ApplicationName = "dorsavia.wineapp",
 					ApiKey = "YOUR_API_KEY",
 					GZipEnabled = false,
-					HttpClientFactory = new HttpClientFactory ()
+					HttpClientFactory = new HttpClientFactory (),
+					HttpClientInitializer = new HttpClientInitializer ()
 				});
 
 				var config = new AboutConfig ();
