@@ -13,6 +13,7 @@ namespace WineApp.Stubs
     public class Host
     {
         const int ScreenWidth = 60;
+        const string Indent = "  ";
 
         readonly MainLoop loop = new MainLoop();
 
@@ -109,42 +110,42 @@ namespace WineApp.Stubs
         void Print()
         {
             Console.WriteLine("== Menu: {0} ({1})", Menu.Title, Root.IsPresented ? "shown" : "hidden");
-            Print(Menu.ListView, "  ");
+            Print(Menu.ListView);
             Console.WriteLine("== Page: {0}", Shown.Title ?? Shown.GetType().Name);
-            Print(Shown, "  ");
+            Print(Shown);
         }
 
-        void Print(Element element, string indent)
+        void Print(Element element)
         {
             if (element is VisualElement visual && !visual.IsVisible)
                 return;
             switch (element)
             {
                 case Label label when !string.IsNullOrEmpty(label.Text):
-                    Console.WriteLine(indent + OnScreen(label));
+                    Console.WriteLine(Indent + OnScreen(label));
                     break;
                 case Button button:
-                    Console.WriteLine(indent + "[" + button.Text + "]");
+                    Console.WriteLine(Indent + "[" + button.Text + "]");
                     break;
                 case Image image when TapTarget(image) != null:
-                    Console.WriteLine(indent + "<" + ImageName(image) + ">");
+                    Console.WriteLine(Indent + "<" + ImageName(image) + ">");
                     break;
                 case WebView webView:
-                    Console.WriteLine(indent + "WebView " + (webView.Source is UrlWebViewSource url ? url.Url : ((HtmlWebViewSource)webView.Source)?.Html));
+                    Console.WriteLine(Indent + "WebView " + (webView.Source is UrlWebViewSource url ? url.Url : ((HtmlWebViewSource)webView.Source)?.Html));
                     break;
                 case Map map:
                     var region = map.Region;
-                    Console.WriteLine(indent + "Map centre {0}, {1}; span {2:0.#####} x {3:0.#####} degrees", region.Center.Latitude, region.Center.Longitude, region.LatitudeDegrees, region.LongitudeDegrees);
+                    Console.WriteLine(Indent + "Map centre {0}, {1}; span {2:0.#####} x {3:0.#####} degrees", region.Center.Latitude, region.Center.Longitude, region.LatitudeDegrees, region.LongitudeDegrees);
                     foreach (var pin in map.Pins)
-                        Console.WriteLine(indent + "Pin {0}, {1} at {2}, {3}", pin.Label, pin.Address, pin.Position.Latitude, pin.Position.Longitude);
+                        Console.WriteLine(Indent + "Pin {0}, {1} at {2}, {3}", pin.Label, pin.Address, pin.Position.Latitude, pin.Position.Longitude);
                     break;
                 case ListView list:
                     foreach (var cell in list.TemplatedItems)
-                        Console.WriteLine(indent + "- " + string.Join(" | ", Texts(cell)));
+                        Console.WriteLine(Indent + "- " + string.Join(" | ", Texts(cell)));
                     return;
             }
             foreach (var child in element.LogicalChildren)
-                Print(child, indent);
+                Print(child);
         }
 
         /// <summary>
