@@ -17,12 +17,13 @@ namespace WineApp
         }
 
         /// <summary>
-        /// Hide rather than Close, because closing fires Conclusion_FormClosed and that exits the
-        /// whole application. The new Form1 starts again from the first question.
+        /// Conclusion_FormClosed is unhooked first, because it exits the whole application; closing
+        /// frees this form. The new Form1 starts again from the first question.
         /// </summary>
         private void restart_Click(object sender, EventArgs e)
         {
-            Hide();
+            FormClosed -= Conclusion_FormClosed;
+            Close();
             Form1 f1 = new Form1();
             f1.Show();
         }

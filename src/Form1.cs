@@ -140,9 +140,10 @@ namespace WineApp
             // The guess goes in through the constructor and lands in the large label on the result
             // screen.
             Conclusion c = new Conclusion(wine);
-            // Hide rather than Close, because Form1_FormClosed exits the application. This form
-            // stays alive with sequence still pointing at the leaf.
-            Hide();
+            // Form1_FormClosed is unhooked first, because it exits the application; closing frees
+            // this form, and a restart makes a new one.
+            FormClosed -= Form1_FormClosed;
+            Close();
             c.Show();
         }
 

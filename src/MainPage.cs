@@ -22,10 +22,11 @@ namespace WineApp
             var item = e.SelectedItem as MasterPageItem;
             if (item != null)
             {
-                // The call item opens no page, so the menu stays as it is and the selection is not
-                // cleared.
+                // The call item opens no page, so the menu stays as it is; its selection is cleared
+                // so that tapping it again calls again.
                 if (item.TargetType == typeof(DirectBellen))
                 {
+                    masterPage.ListView.SelectedItem = null;
                     AboutConfig currentAboutConfig = new AboutConfig();
 
                     // Falls back to the default phone number when no Config has been stored in the

@@ -29,9 +29,12 @@ namespace WineApp.Pages
 
 			try
 			{
-				var client = new System.Net.Http.HttpClient();
-				client.Timeout = System.TimeSpan.FromMinutes(3);
-				var result = await client.GetStringAsync("https://www.winemerchant.example/about.xml");
+				string result;
+				using (var client = new System.Net.Http.HttpClient())
+				{
+					client.Timeout = System.TimeSpan.FromMinutes(3);
+					result = await client.GetStringAsync("https://www.winemerchant.example/about.xml");
+				}
 
 				// Any download or parse failure leaves config as the previous value, so the page
 				// still binds and shows whatever it held before.

@@ -78,7 +78,7 @@ namespace WineApp.Pages
 				// Set once after all lookups, so nothing shows until every video is fetched.
 				listView.ItemsSource = vItems;
 			} catch {
-				
+				await DisplayAlert ("Video's", "De video's konden niet worden geladen.", "OK");
 			}
 		}
 

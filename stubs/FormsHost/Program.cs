@@ -50,6 +50,12 @@ namespace WineApp.Stubs
             Device.Info = new Screen(tablet);
             ExpressionSearch.Default = new ExpressionSearcher();
             var host = new Host();
+            // An alert shows as a line of the screen, and its button is pressed at once.
+            MessagingCenter.Subscribe<Page, AlertArguments>(host, Page.AlertSignalName, (page, alert) =>
+            {
+                Console.WriteLine("!! {0}: {1} [{2}]", alert.Title, alert.Message, alert.Cancel);
+                alert.SetResult(false);
+            });
             host.loop.Run(() =>
             {
                 host.App = new App();
@@ -101,6 +107,8 @@ namespace WineApp.Stubs
                 {
                     Shown?.SendDisappearing();
                     Shown = page;
+                    // As a page's renderer does: the page may now send alerts.
+                    ((IVisualElementController)page).IsPlatformEnabled = true;
                     page.SendAppearing();
                 });
             }
