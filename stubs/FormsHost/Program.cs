@@ -25,6 +25,18 @@ namespace WineApp.Stubs
 
         MasterPage Menu => (MasterPage)Root.Master;
 
+        /// <summary>
+        /// An alert shows as a line of the screen, and its button is pressed at once.
+        /// </summary>
+        static Host()
+        {
+            MessagingCenter.Subscribe<Page, AlertArguments>(typeof(Host), Page.AlertSignalName, (page, alert) =>
+            {
+                Console.WriteLine("!! {0}: {1} [{2}]", alert.Title, alert.Message, alert.Cancel);
+                alert.SetResult(false);
+            });
+        }
+
         static void Main(string[] args)
         {
             var host = Start(args.Contains("--tablet"));
@@ -50,12 +62,6 @@ namespace WineApp.Stubs
             Device.Info = new Screen(tablet);
             ExpressionSearch.Default = new ExpressionSearcher();
             var host = new Host();
-            // An alert shows as a line of the screen, and its button is pressed at once.
-            MessagingCenter.Subscribe<Page, AlertArguments>(host, Page.AlertSignalName, (page, alert) =>
-            {
-                Console.WriteLine("!! {0}: {1} [{2}]", alert.Title, alert.Message, alert.Cancel);
-                alert.SetResult(false);
-            });
             host.loop.Run(() =>
             {
                 host.App = new App();
