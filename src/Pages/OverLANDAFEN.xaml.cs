@@ -13,14 +13,14 @@ namespace WineApp.Pages
 			config = new AboutConfig();
 			InitializeComponent();
 			System.Func<RelativeLayout, double> getLabelWidth = parent => Title.Measure(HeaderLayout.Width, HeaderLayout.Height, flags: MeasureFlags.None).Request.Width;
-			System.Func<RelativeLayout, double> getLabelHigth = parent => Title.Measure(HeaderLayout.Width, HeaderLayout.Height, flags: MeasureFlags.None).Request.Height;
+			System.Func<RelativeLayout, double> getLabelHeight = parent => Title.Measure(HeaderLayout.Width, HeaderLayout.Height, flags: MeasureFlags.None).Request.Height;
 			// Title is centred horizontally and placed 10 units above the bottom edge of
 			// OwnersImage, sized to its own measured request within the header's bounds.
 			RelativeLayout.SetBoundsConstraint(Title, BoundsConstraint.FromExpression(() => new Rectangle(
 				HeaderLayout.Width/2 - getLabelWidth(HeaderLayout)/2,
-				OwnersImage.Height - getLabelHigth(HeaderLayout) - 10,
+				OwnersImage.Height - getLabelHeight(HeaderLayout) - 10,
 				getLabelWidth(HeaderLayout),
-				getLabelHigth(HeaderLayout)), null));
+				getLabelHeight(HeaderLayout)), null));
 		}
 
 		protected override async void OnAppearing()
@@ -82,13 +82,13 @@ namespace WineApp.Pages
 
 		void OnPhoneTap(object sender, System.EventArgs args)
 		{
-			AboutConfig conig = new AboutConfig();
+			AboutConfig currentAboutConfig = new AboutConfig();
 			if (App.Current.Properties.ContainsKey("Config"))
 			{
-				conig = (AboutConfig)App.Current.Properties["Config"];
+				currentAboutConfig = (AboutConfig)App.Current.Properties["Config"];
 			}
 
-			DependencyService.Get<IMakePhoneCall>().Call(conig.phone);
+			DependencyService.Get<IMakePhoneCall>().Call(currentAboutConfig.phone);
 		}
 
 		void OnSendEmail(object sender, System.EventArgs args)
