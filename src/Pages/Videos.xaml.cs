@@ -36,15 +36,15 @@ namespace WineApp.Pages
 					config = (AboutConfig)Application.Current.Properties ["Config"];
 				}
 
-				var searchListRequest = youtubeService.PlaylistItems.List ("snippet");
-				searchListRequest.PlaylistId = config.youtube;
+				var playlistItemsRequest = youtubeService.PlaylistItems.List ("snippet");
+				playlistItemsRequest.PlaylistId = config.youtube;
 
 				// Retrieve the items of the configured playlist.
-				var searchListResponse = await searchListRequest.ExecuteAsync ();
+				var playlistItemsResponse = await playlistItemsRequest.ExecuteAsync ();
 
 				List<VideoItem> vItems = new List<VideoItem> ();
 
-				foreach (var playlistItem in searchListResponse.Items) {
+				foreach (var playlistItem in playlistItemsResponse.Items) {
 					var vItem = new VideoItem ();
 					var videoRequest = youtubeService.Videos.List ("statistics,contentDetails");
 					videoRequest.Id = playlistItem.Snippet.ResourceId.VideoId;
@@ -65,11 +65,11 @@ namespace WineApp.Pages
 
 						// Parses the ISO 8601 duration YouTube returns; "PT1H2M10S" becomes
 						// 01:02:10.
-						var hl = XmlConvert.ToTimeSpan (vid.ContentDetails.Duration);
+						var duration = XmlConvert.ToTimeSpan (vid.ContentDetails.Duration);
 
 						// TotalHours keeps lengths of a day or more whole, e.g. 26 hours shows as
 						// 26:00:00.
-						vItem.Duration = string.Format ("{0:00}:{1:00}:{2:00}", (int)hl.TotalHours, hl.Minutes, hl.Seconds);
+						vItem.Duration = string.Format ("{0:00}:{1:00}:{2:00}", (int)duration.TotalHours, duration.Minutes, duration.Seconds);
 
 					}
 
