@@ -13,7 +13,7 @@ namespace WineApp
         //Initial wine guess
         public Form1()
         {
-            // Both calls must run before any window is created.
+            // This creates the controls that the lines below fill.
             InitializeComponent();
             // The root of every path. Each click appends "_n", so a fresh Form1 from restart
             // always begins at the sparkling or still question.
